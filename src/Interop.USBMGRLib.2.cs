@@ -107,6 +107,13 @@ namespace USBMGRLib
 
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.GuidAttribute("CC5FF232-8908-4CCE-9D22-4BDAB0240E0A")]
+    public interface IUSBDeviceAttr
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
     [System.Runtime.InteropServices.GuidAttribute("EBFF9F40-0B92-4A0F-B2B7-36D7DFD24382")]
     public interface IVecFootPedal : USBMGRLib.IUSBDeviceAttr
     {
@@ -165,6 +172,13 @@ namespace USBMGRLib
         WINMSG_POWERMICII_DISCONNECTED = 36611,
     }
 
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("08A32A07-3FAB-43FE-915C-312C5E066DBA")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(USBMGRLib.PowerMic2ObjClass))]
+    public interface PowerMic2Obj : USBMGRLib.IPowerMicII, USBMGRLib._IPowerMicIIEvents_Event
+    {
+    }
+
     /// <summary>
     /// ClassInterface 0 is ClassInterfaceType.None, so the coclass is used only through the
     /// interfaces it lists. The ComSourceInterfaces string is a null-separated list that ends with
@@ -187,6 +201,18 @@ namespace USBMGRLib
         [System.Runtime.InteropServices.DispIdAttribute(12)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Scan();
+
+        public virtual extern event USBMGRLib._IPowerMicIIEvents_ConnectedEventHandler Connected;
+
+        public virtual extern event USBMGRLib._IPowerMicIIEvents_RemovedEventHandler Removed;
+
+        public virtual extern event USBMGRLib._IPowerMicIIEvents_ButtonPressEventHandler ButtonPress;
+
+        public virtual extern event USBMGRLib._IPowerMicIIEvents_ButtonReleaseEventHandler ButtonRelease;
+
+        public virtual extern event USBMGRLib._IPowerMicIIEvents_ScanStartedEventHandler ScanStarted;
+
+        public virtual extern event USBMGRLib._IPowerMicIIEvents_ScanFinishedEventHandler ScanFinished;
     }
 
     public enum SCAN_EVENTS
@@ -215,6 +241,13 @@ namespace USBMGRLib
     }
 
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("EBFF9F40-0B92-4A0F-B2B7-36D7DFD24382")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(USBMGRLib.VecFootPedalClass))]
+    public interface VecFootPedal : USBMGRLib.IVecFootPedal, USBMGRLib._IVecFootPedalEvents_Event
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("8C88F1A8-2DB8-46A1-8B5E-1FA1857D29B3")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("USBMGRLib._IVecFootPedalEvents\0\0")]
@@ -223,6 +256,14 @@ namespace USBMGRLib
         [System.Runtime.InteropServices.DispIdAttribute(10)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern ushort IsConnected();
+
+        public virtual extern event USBMGRLib._IVecFootPedalEvents_ConnectedEventHandler Connected;
+
+        public virtual extern event USBMGRLib._IVecFootPedalEvents_RemovedEventHandler Removed;
+
+        public virtual extern event USBMGRLib._IVecFootPedalEvents_PedalPressEventHandler PedalPress;
+
+        public virtual extern event USBMGRLib._IVecFootPedalEvents_PedalReleaseEventHandler PedalRelease;
     }
 
     /// <summary>
@@ -286,6 +327,90 @@ namespace USBMGRLib
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IPowerMicIIEvents_ScanStartedEventHandler();
 
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(USBMGRLib._IPowerMicIIEvents), typeof(USBMGRLib._IPowerMicIIEvents_EventProvider))]
+    public interface _IPowerMicIIEvents_Event
+    {
+        event USBMGRLib._IPowerMicIIEvents_ConnectedEventHandler Connected;
+
+        event USBMGRLib._IPowerMicIIEvents_RemovedEventHandler Removed;
+
+        event USBMGRLib._IPowerMicIIEvents_ButtonPressEventHandler ButtonPress;
+
+        event USBMGRLib._IPowerMicIIEvents_ButtonReleaseEventHandler ButtonRelease;
+
+        event USBMGRLib._IPowerMicIIEvents_ScanStartedEventHandler ScanStarted;
+
+        event USBMGRLib._IPowerMicIIEvents_ScanFinishedEventHandler ScanFinished;
+    }
+
+    internal sealed partial class _IPowerMicIIEvents_EventProvider
+    {
+        event USBMGRLib._IPowerMicIIEvents_ConnectedEventHandler USBMGRLib._IPowerMicIIEvents_Event.Connected
+        {
+            add { this.add_Connected(value); }
+            remove { this.remove_Connected(value); }
+        }
+
+        event USBMGRLib._IPowerMicIIEvents_RemovedEventHandler USBMGRLib._IPowerMicIIEvents_Event.Removed
+        {
+            add { this.add_Removed(value); }
+            remove { this.remove_Removed(value); }
+        }
+
+        event USBMGRLib._IPowerMicIIEvents_ButtonPressEventHandler USBMGRLib._IPowerMicIIEvents_Event.ButtonPress
+        {
+            add { this.add_ButtonPress(value); }
+            remove { this.remove_ButtonPress(value); }
+        }
+
+        event USBMGRLib._IPowerMicIIEvents_ButtonReleaseEventHandler USBMGRLib._IPowerMicIIEvents_Event.ButtonRelease
+        {
+            add { this.add_ButtonRelease(value); }
+            remove { this.remove_ButtonRelease(value); }
+        }
+
+        event USBMGRLib._IPowerMicIIEvents_ScanStartedEventHandler USBMGRLib._IPowerMicIIEvents_Event.ScanStarted
+        {
+            add { this.add_ScanStarted(value); }
+            remove { this.remove_ScanStarted(value); }
+        }
+
+        event USBMGRLib._IPowerMicIIEvents_ScanFinishedEventHandler USBMGRLib._IPowerMicIIEvents_Event.ScanFinished
+        {
+            add { this.add_ScanFinished(value); }
+            remove { this.remove_ScanFinished(value); }
+        }
+
+        /// <summary>
+        /// Unadvises every helper and releases the connection point, so that the next add starts
+        /// over with Init. The fields are cleared first, and nothing thrown here leaves it.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter((object) this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = this.m_ConnectionPoint;
+                    System.Collections.ArrayList sinkHelpers = this.m_aEventSinkHelpers;
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                    foreach (USBMGRLib._IPowerMicIIEvents_SinkHelper sinkHelper in sinkHelpers)
+                        connectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) connectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit((object) this);
+            }
+        }
+    }
+
     /// <summary>
     /// Connect and remove events for any managed device. pDevice comes as an IUSBDevice interface
     /// pointer, and USBDeviceType tells which kind it is.
@@ -309,6 +434,58 @@ namespace USBMGRLib
 
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IUSBDeviceMgrEvents_DeviceRemovedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] USBMGRLib.IUSBDevice pDevice);
+
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(USBMGRLib._IUSBDeviceMgrEvents), typeof(USBMGRLib._IUSBDeviceMgrEvents_EventProvider))]
+    public interface _IUSBDeviceMgrEvents_Event
+    {
+        event USBMGRLib._IUSBDeviceMgrEvents_DeviceConnectedEventHandler DeviceConnected;
+
+        event USBMGRLib._IUSBDeviceMgrEvents_DeviceRemovedEventHandler DeviceRemoved;
+    }
+
+    internal sealed partial class _IUSBDeviceMgrEvents_EventProvider
+    {
+        event USBMGRLib._IUSBDeviceMgrEvents_DeviceConnectedEventHandler USBMGRLib._IUSBDeviceMgrEvents_Event.DeviceConnected
+        {
+            add { this.add_DeviceConnected(value); }
+            remove { this.remove_DeviceConnected(value); }
+        }
+
+        event USBMGRLib._IUSBDeviceMgrEvents_DeviceRemovedEventHandler USBMGRLib._IUSBDeviceMgrEvents_Event.DeviceRemoved
+        {
+            add { this.add_DeviceRemoved(value); }
+            remove { this.remove_DeviceRemoved(value); }
+        }
+
+        /// <summary>
+        /// Unadvises every helper and releases the connection point, so that the next add starts
+        /// over with Init. The fields are cleared first, and nothing thrown here leaves it.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter((object) this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = this.m_ConnectionPoint;
+                    System.Collections.ArrayList sinkHelpers = this.m_aEventSinkHelpers;
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                    foreach (USBMGRLib._IUSBDeviceMgrEvents_SinkHelper sinkHelper in sinkHelpers)
+                        connectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) connectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit((object) this);
+            }
+        }
+    }
 
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
@@ -343,6 +520,74 @@ namespace USBMGRLib
 
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IVecFootPedalEvents_RemovedEventHandler();
+
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(USBMGRLib._IVecFootPedalEvents), typeof(USBMGRLib._IVecFootPedalEvents_EventProvider))]
+    public interface _IVecFootPedalEvents_Event
+    {
+        event USBMGRLib._IVecFootPedalEvents_ConnectedEventHandler Connected;
+
+        event USBMGRLib._IVecFootPedalEvents_RemovedEventHandler Removed;
+
+        event USBMGRLib._IVecFootPedalEvents_PedalPressEventHandler PedalPress;
+
+        event USBMGRLib._IVecFootPedalEvents_PedalReleaseEventHandler PedalRelease;
+    }
+
+    internal sealed partial class _IVecFootPedalEvents_EventProvider
+    {
+        event USBMGRLib._IVecFootPedalEvents_ConnectedEventHandler USBMGRLib._IVecFootPedalEvents_Event.Connected
+        {
+            add { this.add_Connected(value); }
+            remove { this.remove_Connected(value); }
+        }
+
+        event USBMGRLib._IVecFootPedalEvents_RemovedEventHandler USBMGRLib._IVecFootPedalEvents_Event.Removed
+        {
+            add { this.add_Removed(value); }
+            remove { this.remove_Removed(value); }
+        }
+
+        event USBMGRLib._IVecFootPedalEvents_PedalPressEventHandler USBMGRLib._IVecFootPedalEvents_Event.PedalPress
+        {
+            add { this.add_PedalPress(value); }
+            remove { this.remove_PedalPress(value); }
+        }
+
+        event USBMGRLib._IVecFootPedalEvents_PedalReleaseEventHandler USBMGRLib._IVecFootPedalEvents_Event.PedalRelease
+        {
+            add { this.add_PedalRelease(value); }
+            remove { this.remove_PedalRelease(value); }
+        }
+
+        /// <summary>
+        /// Unadvises every helper and releases the connection point, so that the next add starts
+        /// over with Init. The fields are cleared first, and nothing thrown here leaves it.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter((object) this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = this.m_ConnectionPoint;
+                    System.Collections.ArrayList sinkHelpers = this.m_aEventSinkHelpers;
+                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
+                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                    foreach (USBMGRLib._IVecFootPedalEvents_SinkHelper sinkHelper in sinkHelpers)
+                        connectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) connectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit((object) this);
+            }
+        }
+    }
 
     /// <summary>
     /// The tag-prefixed enums repeat the values of the plain enums above. If a value changes in
