@@ -1,5 +1,6 @@
-// Stand-in for the runtime's part of COM events, which needs Windows: subscribing to an event of
-// a COM object makes the runtime build the provider that the event interface names.
+// Stand-in for the USB device manager's COM server and its devices, which need Windows: here, the
+// runtime's part, which on Windows builds the provider that an event interface names when a caller
+// subscribes to an event of a COM object.
 namespace UsbDeviceServer
 {
     public static class ComEvents
