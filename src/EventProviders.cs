@@ -99,7 +99,7 @@ namespace USBMGRLib
       // Failure comes back as an HRESULT, which surfaces as an exception. The lock is still
       // released by the caller's finally block.
       this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-      this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+      this.m_ConnectionPoint = connectionPoint;
       // Created together with the connection point, so callers can test either field for null.
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
@@ -112,7 +112,7 @@ namespace USBMGRLib
     {
       // Serialises adds and removes on this provider. The event callbacks themselves do not take
       // this lock.
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
@@ -121,14 +121,14 @@ namespace USBMGRLib
         int cookie = 0;
         // Advise comes before the helper is stored. If Advise throws, the list is unchanged and
         // the handler is not subscribed.
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_DeviceConnectedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -138,7 +138,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_DeviceConnected(_IUSBDeviceMgrEvents_DeviceConnectedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         // Null means no subscriptions are active, so there is nothing to unadvise.
@@ -155,7 +155,7 @@ namespace USBMGRLib
               _IUSBDeviceMgrEvents_SinkHelper sinkHelper = (_IUSBDeviceMgrEvents_SinkHelper) this.m_aEventSinkHelpers[index];
               // Delegate equality compares target and method. A new delegate built from the same
               // method and object still matches the stored one.
-              if (sinkHelper.m_DeviceConnectedDelegate != null && sinkHelper.m_DeviceConnectedDelegate.Equals((object) h))
+              if (sinkHelper.m_DeviceConnectedDelegate != null && sinkHelper.m_DeviceConnectedDelegate.Equals(h))
               {
                 // The helper leaves the list before Unadvise. If Unadvise throws, the helper is
                 // already gone from the list.
@@ -167,9 +167,9 @@ namespace USBMGRLib
                 {
                   // Last helper gone. The connection point is released, and the next add calls
                   // Init again.
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -184,7 +184,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -193,21 +193,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_DeviceRemoved(_IUSBDeviceMgrEvents_DeviceRemovedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IUSBDeviceMgrEvents_SinkHelper sinkHelper = new _IUSBDeviceMgrEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_DeviceRemovedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -217,7 +217,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_DeviceRemoved(_IUSBDeviceMgrEvents_DeviceRemovedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -229,15 +229,15 @@ namespace USBMGRLib
             do
             {
               _IUSBDeviceMgrEvents_SinkHelper sinkHelper = (_IUSBDeviceMgrEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_DeviceRemovedDelegate != null && sinkHelper.m_DeviceRemovedDelegate.Equals((object) h))
+              if (sinkHelper.m_DeviceRemovedDelegate != null && sinkHelper.m_DeviceRemovedDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -252,7 +252,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -268,7 +268,7 @@ namespace USBMGRLib
     public void Dispose()
     {
       this.Finalize();
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
     }
   }
 
@@ -381,7 +381,7 @@ namespace USBMGRLib
       // The IID of the pedal event source interface. It has to match what the COM object fires.
       System.Guid g = new System.Guid(new byte[] { (byte)237, (byte)229, (byte)236, (byte)214, (byte)85, (byte)82, (byte)122, (byte)79, (byte)185, (byte)217, (byte)251, (byte)56, (byte)219, (byte)109, (byte)243, (byte)57 });
       this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-      this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+      this.m_ConnectionPoint = connectionPoint;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
@@ -390,21 +390,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_Connected(_IVecFootPedalEvents_ConnectedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IVecFootPedalEvents_SinkHelper sinkHelper = new _IVecFootPedalEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_ConnectedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -414,7 +414,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_Connected(_IVecFootPedalEvents_ConnectedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -426,16 +426,16 @@ namespace USBMGRLib
             do
             {
               _IVecFootPedalEvents_SinkHelper sinkHelper = (_IVecFootPedalEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_ConnectedDelegate != null && sinkHelper.m_ConnectedDelegate.Equals((object) h))
+              if (sinkHelper.m_ConnectedDelegate != null && sinkHelper.m_ConnectedDelegate.Equals(h))
               {
                 // Out of the list before Unadvise. A throw from Unadvise still leaves it removed.
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -450,7 +450,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -459,21 +459,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_Removed(_IVecFootPedalEvents_RemovedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IVecFootPedalEvents_SinkHelper sinkHelper = new _IVecFootPedalEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_RemovedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -482,7 +482,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_Removed(_IVecFootPedalEvents_RemovedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -494,15 +494,15 @@ namespace USBMGRLib
             do
             {
               _IVecFootPedalEvents_SinkHelper sinkHelper = (_IVecFootPedalEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_RemovedDelegate != null && sinkHelper.m_RemovedDelegate.Equals((object) h))
+              if (sinkHelper.m_RemovedDelegate != null && sinkHelper.m_RemovedDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -517,7 +517,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -526,21 +526,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_PedalPress(_IVecFootPedalEvents_PedalPressEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IVecFootPedalEvents_SinkHelper sinkHelper = new _IVecFootPedalEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_PedalPressDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -550,7 +550,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_PedalPress(_IVecFootPedalEvents_PedalPressEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -562,7 +562,7 @@ namespace USBMGRLib
             do
             {
               _IVecFootPedalEvents_SinkHelper sinkHelper = (_IVecFootPedalEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_PedalPressDelegate != null && sinkHelper.m_PedalPressDelegate.Equals((object) h))
+              if (sinkHelper.m_PedalPressDelegate != null && sinkHelper.m_PedalPressDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -570,9 +570,9 @@ namespace USBMGRLib
                 // of any kind.
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -587,7 +587,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -596,21 +596,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_PedalRelease(_IVecFootPedalEvents_PedalReleaseEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IVecFootPedalEvents_SinkHelper sinkHelper = new _IVecFootPedalEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_PedalReleaseDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -619,7 +619,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_PedalRelease(_IVecFootPedalEvents_PedalReleaseEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -631,15 +631,15 @@ namespace USBMGRLib
             do
             {
               _IVecFootPedalEvents_SinkHelper sinkHelper = (_IVecFootPedalEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_PedalReleaseDelegate != null && sinkHelper.m_PedalReleaseDelegate.Equals((object) h))
+              if (sinkHelper.m_PedalReleaseDelegate != null && sinkHelper.m_PedalReleaseDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -654,7 +654,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -669,7 +669,7 @@ namespace USBMGRLib
     public void Dispose()
     {
       this.Finalize();
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
     }
   }
 
@@ -814,7 +814,7 @@ namespace USBMGRLib
       // object fires.
       System.Guid g = new System.Guid(new byte[] { (byte)60, (byte)230, (byte)248, (byte)183, (byte)162, (byte)176, (byte)90, (byte)67, (byte)130, (byte)219, (byte)57, (byte)222, (byte)35, (byte)224, (byte)195, (byte)6 });
       this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-      this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+      this.m_ConnectionPoint = connectionPoint;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
@@ -824,7 +824,7 @@ namespace USBMGRLib
     /// </summary>
     public void add_Connected(_IPowerMicIIEvents_ConnectedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
@@ -833,14 +833,14 @@ namespace USBMGRLib
         int cookie = 0;
         // If Advise throws, the helper is never stored, and the finally block still releases the
         // lock.
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_ConnectedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -849,7 +849,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_Connected(_IPowerMicIIEvents_ConnectedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -861,7 +861,7 @@ namespace USBMGRLib
             do
             {
               _IPowerMicIIEvents_SinkHelper sinkHelper = (_IPowerMicIIEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_ConnectedDelegate != null && sinkHelper.m_ConnectedDelegate.Equals((object) h))
+              if (sinkHelper.m_ConnectedDelegate != null && sinkHelper.m_ConnectedDelegate.Equals(h))
               {
                 // The helper is taken out before Unadvise, so a throw there still leaves it
                 // removed.
@@ -871,9 +871,9 @@ namespace USBMGRLib
                 // one keeps the connection for the other.
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -888,7 +888,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -897,21 +897,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_Removed(_IPowerMicIIEvents_RemovedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IPowerMicIIEvents_SinkHelper sinkHelper = new _IPowerMicIIEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_RemovedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -920,7 +920,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_Removed(_IPowerMicIIEvents_RemovedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -932,15 +932,15 @@ namespace USBMGRLib
             do
             {
               _IPowerMicIIEvents_SinkHelper sinkHelper = (_IPowerMicIIEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_RemovedDelegate != null && sinkHelper.m_RemovedDelegate.Equals((object) h))
+              if (sinkHelper.m_RemovedDelegate != null && sinkHelper.m_RemovedDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -955,7 +955,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -964,21 +964,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_ButtonPress(_IPowerMicIIEvents_ButtonPressEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IPowerMicIIEvents_SinkHelper sinkHelper = new _IPowerMicIIEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_ButtonPressDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -987,7 +987,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_ButtonPress(_IPowerMicIIEvents_ButtonPressEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -999,15 +999,15 @@ namespace USBMGRLib
             do
             {
               _IPowerMicIIEvents_SinkHelper sinkHelper = (_IPowerMicIIEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_ButtonPressDelegate != null && sinkHelper.m_ButtonPressDelegate.Equals((object) h))
+              if (sinkHelper.m_ButtonPressDelegate != null && sinkHelper.m_ButtonPressDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -1022,7 +1022,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1031,21 +1031,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_ButtonRelease(_IPowerMicIIEvents_ButtonReleaseEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IPowerMicIIEvents_SinkHelper sinkHelper = new _IPowerMicIIEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_ButtonReleaseDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1054,7 +1054,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_ButtonRelease(_IPowerMicIIEvents_ButtonReleaseEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -1066,15 +1066,15 @@ namespace USBMGRLib
             do
             {
               _IPowerMicIIEvents_SinkHelper sinkHelper = (_IPowerMicIIEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_ButtonReleaseDelegate != null && sinkHelper.m_ButtonReleaseDelegate.Equals((object) h))
+              if (sinkHelper.m_ButtonReleaseDelegate != null && sinkHelper.m_ButtonReleaseDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -1089,7 +1089,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1098,21 +1098,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_ScanStarted(_IPowerMicIIEvents_ScanStartedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IPowerMicIIEvents_SinkHelper sinkHelper = new _IPowerMicIIEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_ScanStartedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1121,7 +1121,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_ScanStarted(_IPowerMicIIEvents_ScanStartedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -1133,15 +1133,15 @@ namespace USBMGRLib
             do
             {
               _IPowerMicIIEvents_SinkHelper sinkHelper = (_IPowerMicIIEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_ScanStartedDelegate != null && sinkHelper.m_ScanStartedDelegate.Equals((object) h))
+              if (sinkHelper.m_ScanStartedDelegate != null && sinkHelper.m_ScanStartedDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -1156,7 +1156,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1165,21 +1165,21 @@ namespace USBMGRLib
     /// </summary>
     public void add_ScanFinished(_IPowerMicIIEvents_ScanFinishedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_ConnectionPoint == null)
           this.Init();
         _IPowerMicIIEvents_SinkHelper sinkHelper = new _IPowerMicIIEvents_SinkHelper();
         int cookie = 0;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         sinkHelper.m_ScanFinishedDelegate = h;
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1189,7 +1189,7 @@ namespace USBMGRLib
     /// </summary>
     public void remove_ScanFinished(_IPowerMicIIEvents_ScanFinishedEventHandler h)
     {
-      System.Threading.Monitor.Enter((object) this);
+      System.Threading.Monitor.Enter(this);
       try
       {
         if (this.m_aEventSinkHelpers != null)
@@ -1201,15 +1201,15 @@ namespace USBMGRLib
             do
             {
               _IPowerMicIIEvents_SinkHelper sinkHelper = (_IPowerMicIIEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-              if (sinkHelper.m_ScanFinishedDelegate != null && sinkHelper.m_ScanFinishedDelegate.Equals((object) h))
+              if (sinkHelper.m_ScanFinishedDelegate != null && sinkHelper.m_ScanFinishedDelegate.Equals(h))
               {
                 this.m_aEventSinkHelpers.RemoveAt(index);
                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                 if (count <= 1)
                 {
-                  System.Runtime.InteropServices.Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                  this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                  this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                  System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                  this.m_ConnectionPoint = null;
+                  this.m_aEventSinkHelpers = null;
                   break;
                 }
                 else
@@ -1224,7 +1224,7 @@ namespace USBMGRLib
       }
       finally
       {
-        System.Threading.Monitor.Exit((object) this);
+        System.Threading.Monitor.Exit(this);
       }
     }
 
@@ -1240,7 +1240,7 @@ namespace USBMGRLib
     public void Dispose()
     {
       this.Finalize();
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
     }
   }
 }

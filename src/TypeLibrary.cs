@@ -387,18 +387,18 @@ namespace USBMGRLib
         /// </summary>
         public void Finalize()
         {
-            System.Threading.Monitor.Enter((object) this);
+            System.Threading.Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint != null)
                 {
                     System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = this.m_ConnectionPoint;
                     System.Collections.ArrayList sinkHelpers = this.m_aEventSinkHelpers;
-                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                     foreach (USBMGRLib._IPowerMicIIEvents_SinkHelper sinkHelper in sinkHelpers)
                         connectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) connectionPoint);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(connectionPoint);
                 }
             }
             catch (System.Exception)
@@ -406,7 +406,7 @@ namespace USBMGRLib
             }
             finally
             {
-                System.Threading.Monitor.Exit((object) this);
+                System.Threading.Monitor.Exit(this);
             }
         }
     }
@@ -463,18 +463,18 @@ namespace USBMGRLib
         /// </summary>
         public void Finalize()
         {
-            System.Threading.Monitor.Enter((object) this);
+            System.Threading.Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint != null)
                 {
                     System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = this.m_ConnectionPoint;
                     System.Collections.ArrayList sinkHelpers = this.m_aEventSinkHelpers;
-                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                     foreach (USBMGRLib._IUSBDeviceMgrEvents_SinkHelper sinkHelper in sinkHelpers)
                         connectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) connectionPoint);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(connectionPoint);
                 }
             }
             catch (System.Exception)
@@ -482,7 +482,7 @@ namespace USBMGRLib
             }
             finally
             {
-                System.Threading.Monitor.Exit((object) this);
+                System.Threading.Monitor.Exit(this);
             }
         }
     }
@@ -565,18 +565,18 @@ namespace USBMGRLib
         /// </summary>
         public void Finalize()
         {
-            System.Threading.Monitor.Enter((object) this);
+            System.Threading.Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint != null)
                 {
                     System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = this.m_ConnectionPoint;
                     System.Collections.ArrayList sinkHelpers = this.m_aEventSinkHelpers;
-                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) null;
-                    this.m_aEventSinkHelpers = (System.Collections.ArrayList) null;
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
                     foreach (USBMGRLib._IVecFootPedalEvents_SinkHelper sinkHelper in sinkHelpers)
                         connectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object) connectionPoint);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(connectionPoint);
                 }
             }
             catch (System.Exception)
@@ -584,7 +584,7 @@ namespace USBMGRLib
             }
             finally
             {
-                System.Threading.Monitor.Exit((object) this);
+                System.Threading.Monitor.Exit(this);
             }
         }
     }
