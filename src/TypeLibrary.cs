@@ -6,7 +6,7 @@ namespace USBMGRLib
     /// must both stay as the COM server defines them.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("08A32A07-3FAB-43FE-915C-312C5E066DBA")]
     public interface IPowerMicII : USBMGRLib.IUSBDeviceAttr
     {
@@ -31,7 +31,7 @@ namespace USBMGRLib
     /// cannot add members at run time.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("B065065B-46B7-4600-9432-2250F97B2304")]
     public interface IUSBDevice : USBMGRLib.IUSBDeviceAttr
     {
@@ -106,14 +106,14 @@ namespace USBMGRLib
     }
 
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("CC5FF232-8908-4CCE-9D22-4BDAB0240E0A")]
     public interface IUSBDeviceAttr
     {
     }
 
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("EBFF9F40-0B92-4A0F-B2B7-36D7DFD24382")]
     public interface IVecFootPedal : USBMGRLib.IUSBDeviceAttr
     {
@@ -186,7 +186,7 @@ namespace USBMGRLib
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("51B57AD3-CB44-43B9-B62A-DEE9707F65BF")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("USBMGRLib._IPowerMicIIEvents\0\0")]
     public class PowerMic2ObjClass : IPowerMicII, USBMGRLib.PowerMic2Obj, USBMGRLib._IPowerMicIIEvents_Event
     {
@@ -249,7 +249,7 @@ namespace USBMGRLib
 
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("8C88F1A8-2DB8-46A1-8B5E-1FA1857D29B3")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("USBMGRLib._IVecFootPedalEvents\0\0")]
     public class VecFootPedalClass : IVecFootPedal, USBMGRLib.VecFootPedal, USBMGRLib._IVecFootPedalEvents_Event
     {
@@ -272,7 +272,7 @@ namespace USBMGRLib
     /// bad arguments or does not arrive at all.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("B7F8E63C-B0A2-435A-82DB-39DE23E0C306")]
     public interface _IPowerMicIIEvents
     {
@@ -416,7 +416,7 @@ namespace USBMGRLib
     /// pointer, and USBDeviceType tells which kind it is.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("DA96B575-8D7F-4180-8B3F-FABB6A8D9F62")]
     public interface _IUSBDeviceMgrEvents
     {
@@ -488,7 +488,7 @@ namespace USBMGRLib
     }
 
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("D6ECE5ED-5255-4F7A-B9D9-FB38DB6DF339")]
     public interface _IVecFootPedalEvents
     {
