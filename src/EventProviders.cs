@@ -95,7 +95,7 @@ namespace USBMGRLib
       System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
       // The IID of the event source interface. It must match the interface the COM object fires,
       // or the lookup fails.
-      System.Guid g = new System.Guid(new byte[] { (byte)117, (byte)181, (byte)150, (byte)218, (byte)127, (byte)141, (byte)128, (byte)65, (byte)139, (byte)63, (byte)250, (byte)187, (byte)106, (byte)141, (byte)159, (byte)98 });
+      System.Guid g = typeof(_IUSBDeviceMgrEvents).GUID;
       // Failure comes back as an HRESULT, which surfaces as an exception. The lock is still
       // released by the caller's finally block.
       this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
@@ -379,7 +379,7 @@ namespace USBMGRLib
     {
       System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
       // The IID of the pedal event source interface. It has to match what the COM object fires.
-      System.Guid g = new System.Guid(new byte[] { (byte)237, (byte)229, (byte)236, (byte)214, (byte)85, (byte)82, (byte)122, (byte)79, (byte)185, (byte)217, (byte)251, (byte)56, (byte)219, (byte)109, (byte)243, (byte)57 });
+      System.Guid g = typeof(_IVecFootPedalEvents).GUID;
       this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
       this.m_ConnectionPoint = connectionPoint;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -812,7 +812,7 @@ namespace USBMGRLib
       System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
       // The IID of the microphone event source interface. It must match the interface the COM
       // object fires.
-      System.Guid g = new System.Guid(new byte[] { (byte)60, (byte)230, (byte)248, (byte)183, (byte)162, (byte)176, (byte)90, (byte)67, (byte)130, (byte)219, (byte)57, (byte)222, (byte)35, (byte)224, (byte)195, (byte)6 });
+      System.Guid g = typeof(_IPowerMicIIEvents).GUID;
       this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
       this.m_ConnectionPoint = connectionPoint;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
