@@ -25,7 +25,7 @@ namespace USBMGRLib.Tests
         }
 
         [Xunit.Fact]
-        public void J1_ButtonPressAndReleaseReachTheirHandlersWithTheCode()
+        public void ButtonPressAndReleaseReachTheirHandlersWithTheCode()
         {
             USBMGRLib._IPowerMicIIEvents_Event events = UsbDeviceServer.ComEvents.Of<USBMGRLib._IPowerMicIIEvents_Event>(this.mic);
             events.ButtonPress += this.Press;
@@ -38,7 +38,7 @@ namespace USBMGRLib.Tests
         }
 
         [Xunit.Fact]
-        public void J2_ConnectedAndRemovedReachTheirHandlers()
+        public void ConnectedAndRemovedReachTheirHandlers()
         {
             USBMGRLib._IPowerMicIIEvents_Event events = UsbDeviceServer.ComEvents.Of<USBMGRLib._IPowerMicIIEvents_Event>(this.mic);
             events.Connected += () => this.calls.Add("connected");
@@ -51,7 +51,7 @@ namespace USBMGRLib.Tests
         }
 
         [Xunit.Fact]
-        public void J3_ScanLedAndIsConnectedCommandTheMicrophone()
+        public void ScanLedAndIsConnectedCommandTheMicrophone()
         {
             USBMGRLib._IPowerMicIIEvents_Event events = UsbDeviceServer.ComEvents.Of<USBMGRLib._IPowerMicIIEvents_Event>(this.mic);
             events.ScanStarted += () => this.calls.Add("started");
@@ -69,7 +69,7 @@ namespace USBMGRLib.Tests
         }
 
         [Xunit.Fact]
-        public void J4_FootPedalEventsReachTheirHandlers()
+        public void FootPedalEventsReachTheirHandlers()
         {
             UsbDeviceServer.UsbDevice pedal = new UsbDeviceServer.UsbDevice(USBMGRLib.USBDevicesType.usbdevVecPedal, "Pedal", "Maker", 0x5f3, 0xff, 0x100);
             USBMGRLib._IVecFootPedalEvents_Event events = UsbDeviceServer.ComEvents.Of<USBMGRLib._IVecFootPedalEvents_Event>(pedal);
@@ -90,7 +90,7 @@ namespace USBMGRLib.Tests
         }
 
         [Xunit.Fact]
-        public void J5_DeviceManagerReportsEachDevice()
+        public void DeviceManagerReportsEachDevice()
         {
             UsbDeviceServer.UsbDevice manager = new UsbDeviceServer.UsbDevice(USBMGRLib.USBDevicesType.usbdevUnknown, "Manager", "Maker", 0, 0, 0);
             USBMGRLib._IUSBDeviceMgrEvents_Event events = UsbDeviceServer.ComEvents.Of<USBMGRLib._IUSBDeviceMgrEvents_Event>(manager);
@@ -106,7 +106,7 @@ namespace USBMGRLib.Tests
         }
 
         [Xunit.Fact]
-        public void J6_RemovalDropsOneHelperAndDisposeUnadvisesAll()
+        public void RemovalDropsOneHelperAndDisposeUnadvisesAll()
         {
             USBMGRLib._IPowerMicIIEvents_Event events = UsbDeviceServer.ComEvents.Of<USBMGRLib._IPowerMicIIEvents_Event>(this.mic);
             USBMGRLib._IPowerMicIIEvents_ConnectedEventHandler connected = () => this.calls.Add("connected");
